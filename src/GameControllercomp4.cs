@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 
-public class GameControllercomp : MonoBehaviour {
+public class GameControllercomp4 : MonoBehaviour {
 	public static bool arrived;//detects if item is dragged at drop place;
 	public static bool checker;
 	public static GameObject victim;
