@@ -42,10 +42,13 @@ public class ItemHoldComp : MonoBehaviour, IDropHandler//global class for all 4 
 					GameControllercomp1.checker = true;
 					GameControllercomp2.checker = true;
 					GameControllercomp3.checker = true;
+					GameControllercomp4.checker = true;
 					GameControllercomp.victim = DragHandler.itemBeingDragged;
 					GameControllercomp1.victim = DragHandler.itemBeingDragged;
 					GameControllercomp2.victim = DragHandler.itemBeingDragged;
 					GameControllercomp3.victim = DragHandler.itemBeingDragged;
+					GameControllercomp4.victim = DragHandler.itemBeingDragged;
+					LevelController.isHearted = true;
 					print("now in if");
 
 				}

@@ -32,4 +32,40 @@ public class GameTests
         Engine.Start(0);
         Assert.False(Find("Menu").GetComponent<AudioSource>().isPlaying);
     }
+
+    // Each game scene's steps take these seconds; the fourth loads the next scene.
+    [Theory]
+    [InlineData(2, "4 1 1 3", 3)]
+    [InlineData(3, "3 3 2 1", 4)]
+    [InlineData(4, "3 1 2 3", 5)]
+    [InlineData(5, "3 1 2 1", 1)]
+    [InlineData(6, "3 3 4 3", 1)]
+    public void ItemsInOrderRunEachStepThenLoadTheNextScene(int scene, string seconds, int next)
+    {
+        Engine.Start(scene);
+        var waits = seconds.Split(' ');
+        for (var step = 0; step < 4; step++)
+        {
+            Assert.NotNull(Find("Arrow" + step));
+            Play($"drag object{step + 1} Place{step + 1}");
+            Assert.Null(Find("Arrow" + step));
+            Play("wait " + waits[step]);
+        }
+        Assert.Equal(next, Application.loadedLevel);
+    }
+
+    [Fact]
+    public void EveryThirdAcceptedDropWinsASavedHeart()
+    {
+        Engine.Start(2);
+        Play("drag object1 Place1", "wait 4", "drag object2 Place2", "wait 1");
+        Assert.Null(Find("Heart"));
+        Play("drag object3 Place3");
+        Assert.NotNull(Find("Heart"));
+        Assert.Equal("1", Find("Hearts").GetComponent<Text>().text);
+        Play("wait 1");
+        Assert.Null(Find("Heart"));
+        Engine.Start(2);
+        Assert.Equal("1", Find("Hearts").GetComponent<Text>().text);
+    }
 }
