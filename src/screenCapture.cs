@@ -24,7 +24,7 @@ public class screenCapture : MonoBehaviour {
 	
 	public void OnClick(){
 		
-		if (GameControllercomp.ordercompleted ){
+		if (GameControllercomp.ordercompleted || GameControllercomp1.ordercompleted || GameControllercomp2.ordercompleted || GameControllercomp3.ordercompleted || GameControllercomp4.ordercompleted){
 			
 			Application.CaptureScreenshot("Screenshot"+a+".png");
 			a ++;

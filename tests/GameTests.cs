@@ -1,3 +1,4 @@
+using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -11,6 +12,8 @@ public class GameTests
     {
         PlayerPrefs.DeleteAll();
         Scenes.Register();
+        GameControllercomp.ordercompleted = GameControllercomp1.ordercompleted = GameControllercomp2.ordercompleted =
+            GameControllercomp3.ordercompleted = GameControllercomp4.ordercompleted = false;
     }
 
     static void Play(params string[] commands)
@@ -67,5 +70,21 @@ public class GameTests
         Assert.Null(Find("Heart"));
         Engine.Start(2);
         Assert.Equal("1", Find("Hearts").GetComponent<Text>().text);
+    }
+
+    [Fact]
+    public void SnapAfterADropSavesTheNextNumberedScreenshot()
+    {
+        PlayerPrefs.SetInt("shotno", 4);
+        File.Delete("Screenshot4.png");
+        Engine.Start(3);
+        Play("drag object1 Place1", "click Snap");
+        Assert.True(File.Exists("Screenshot4.png"));
+        Assert.Equal(5, PlayerPrefs.GetInt("shotno"));
+        Assert.Null(Find("Saved"));
+        Play("wait 1.5");
+        Assert.NotNull(Find("Saved"));
+        Play("wait 1.5");
+        Assert.Null(Find("Saved"));
     }
 }
