@@ -18,7 +18,7 @@ namespace UnityEngine
         public const double Step = 0.1;
         public static readonly Dictionary<int, Action> Scenes = new Dictionary<int, Action>();
         public static readonly List<GameObject> Objects = new List<GameObject>();
-        public static double Time { get; private set; }
+        static double time;
         internal static int? pending;
         static readonly List<(IEnumerator routine, double due)> routines = new List<(IEnumerator, double)>();
 
@@ -30,13 +30,13 @@ namespace UnityEngine
 
         public static void Frame()
         {
-            Time += Step;
+            time += Step;
             StartNew();
             foreach (var behaviour in Behaviours())
                 if (behaviour.gameObject.activeSelf)
                     Call(behaviour, "Update");
             foreach (var waiting in routines.ToList())
-                if (Time + 1e-6 >= waiting.due)
+                if (time + 1e-6 >= waiting.due)
                 {
                     routines.Remove(waiting);
                     Resume(waiting.routine);
@@ -48,7 +48,7 @@ namespace UnityEngine
         internal static void Resume(IEnumerator routine)
         {
             if (routine.MoveNext())
-                routines.Add((routine, Time + ((routine.Current as WaitForSeconds)?.seconds ?? 0)));
+                routines.Add((routine, time + ((routine.Current as WaitForSeconds)?.seconds ?? 0)));
         }
 
         static void Load()

@@ -91,7 +91,6 @@ namespace UnityEngine
 
     public struct Vector2
     {
-        public float x, y;
     }
 
     public struct Vector3
