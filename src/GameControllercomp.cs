@@ -1,8 +1,8 @@
 /*
  * Runs the scene's four-step order. An arrow and a hint text mark the current step. When other
  * code sets checker and victim, Update matches victim's tag against the step index manager. A
- * match starts that step's coroutine, which shows its big image, advances manager, and moves the
- * arrow and text on; the fourth step loads the next scene.
+ * match while the step's arrow shows starts that step's coroutine, which hides the arrow, shows its
+ * big image, advances manager, and moves the arrow and text on; the fourth step loads the next scene.
  */
 using UnityEngine;
 using System.Collections;
@@ -52,7 +52,7 @@ public class GameControllercomp : MonoBehaviour {
 			checker = false;
 			ordercompleted = true;
 			
-			if (victim.tag == "object1" && manager == 0){
+			if (victim.tag == "object1" && manager == 0 && arrows[manager].activeSelf){
 			
 				print ("object1");
 			
@@ -60,18 +60,18 @@ public class GameControllercomp : MonoBehaviour {
 			
 				
 				
-			}else if (victim.tag == "object2" && manager == 1){
+			}else if (victim.tag == "object2" && manager == 1 && arrows[manager].activeSelf){
 			
 				print("object2");
 			
 				StartCoroutine(oiljug());
 				
-			}else if (victim.tag == "object3" && manager == 2  ){
+			}else if (victim.tag == "object3" && manager == 2 && arrows[manager].activeSelf){
 			
 				print("object3");
 				StartCoroutine(handfan());
 				
-			}else if (victim.tag == "object4" && manager == 3){
+			}else if (victim.tag == "object4" && manager == 3 && arrows[manager].activeSelf){
 			
 				print("object4");
 				StartCoroutine(juice());

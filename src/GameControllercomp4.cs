@@ -31,24 +31,24 @@ public class GameControllercomp4 : MonoBehaviour {
 			arrived = true;
 			checker = false;
 			ordercompleted = true;
-			if (victim.tag =="object1" && manager == 0)
+			if (victim.tag =="object1" && manager == 0 && arrows[manager].activeSelf)
 			{
 				print ("object1");
 				StartCoroutine(meet());
 			}
-			else if(victim.tag =="object2" && manager == 1)
+			else if(victim.tag =="object2" && manager == 1 && arrows[manager].activeSelf)
 			{
 				print ("object2");
 				StartCoroutine(singer());
 				
 			}
-			else if(victim.tag =="object3" && manager == 2)
+			else if(victim.tag =="object3" && manager == 2 && arrows[manager].activeSelf)
 			{
 				print ("object3");
 				StartCoroutine(candle());
 				
 			}
-			else if(victim.tag =="object4" && manager == 3)
+			else if(victim.tag =="object4" && manager == 3 && arrows[manager].activeSelf)
 			{
 				print ("object4");
 				StartCoroutine(ring());

@@ -179,6 +179,8 @@ public class GameTests
         Assert.NotNull(Find("Arrow0"));
         Assert.NotNull(Find("Text0"));
         Assert.Null(Find("Big1"));
+        Play("drag object1 Place1", "drag object1 Place1", "wait 4");
+        Assert.Null(Find("Arrow2"));
     }
 
     [Fact]
