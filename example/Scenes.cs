@@ -60,7 +60,7 @@ public static class Scenes
             return level.gameObject;
         }).ToArray();
         selector.image = Enumerable.Range(0, 8).Select(i => Art("Open" + i)).ToArray();
-        selector.bulbs = Row("Bulb", 3, false);
+        selector.bulbs = Row("Bulb", 3);
         Script<selectorClick>("AllLevels", s => s.Onclick).id = 10;
         var panels = new[] { Make("Panel0"), Make("Panel1", false) };
         for (var i = 0; i < 2; i++)
@@ -99,10 +99,10 @@ public static class Scenes
         Script<homebutton>("Home", h => h.onClick);
         Make("Sound").AddComponent<SoundScrpt>().gameObject.AddComponent<AudioSource>();
         var controller = Make("Controller").AddComponent<T>();
-        Set(controller, "arrows", Row("Arrow", 4, false));
-        Set(controller, "allbig", Row("Big", 4, false));
+        Set(controller, "arrows", Row("Arrow", 4));
+        Set(controller, "allbig", Row("Big", 4));
         if (hints)
-            Set(controller, "text", Row("Text", 4, false));
+            Set(controller, "text", Row("Text", 4));
         wire(controller);
     }
 
@@ -116,7 +116,7 @@ public static class Scenes
         return o;
     }
 
-    static GameObject[] Row(string name, int count, bool active) => Enumerable.Range(0, count).Select(i => Make(name + i, active)).ToArray();
+    static GameObject[] Row(string name, int count) => Enumerable.Range(0, count).Select(i => Make(name + i, false)).ToArray();
 
     static GameObject Animated(string name, bool active = true)
     {

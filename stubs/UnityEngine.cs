@@ -128,7 +128,6 @@ namespace UnityEngine
     public enum RenderMode
     {
         ScreenSpaceOverlay,
-        ScreenSpaceCamera,
         WorldSpace
     }
 
