@@ -22,8 +22,8 @@ public class GameControllercomp : MonoBehaviour {
 
 	public  GameObject boy, girl;
 
-	Animator anim;
-	Animator anim1;
+	Animator boyani;
+	Animator girlani;
 
 
 	void Start () {
@@ -94,12 +94,12 @@ public class GameControllercomp : MonoBehaviour {
 		arrows[manager].SetActive(false);
 		
 		// Both animators get the same trigger, so the boy and girl animate together.
-		anim = boy.GetComponent<Animator>();
-		anim1 = girl.GetComponent<Animator>();
+		boyani = boy.GetComponent<Animator>();
+		girlani = girl.GetComponent<Animator>();
 		
 		
-		anim.SetTrigger("bpchecker");
-		anim1.SetTrigger("bpchecker");
+		boyani.SetTrigger("bpchecker");
+		girlani.SetTrigger("bpchecker");
 		
 		
 		

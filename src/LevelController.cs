@@ -19,7 +19,7 @@ public class LevelController : MonoBehaviour {
 	public static bool isHearted;
 	
 	public Text text;
-	int a,hearts;
+	int drops,hearts;
 	// Use this for initialization
 
 	void  Start () {
@@ -28,7 +28,7 @@ public class LevelController : MonoBehaviour {
 		
 		hearts = PlayerPrefs.GetInt("heart" ,0); 
 		text.text=""+hearts;
-		a = 0;
+		drops = 0;
 	}
 	
 	// Update is called once per frame
@@ -36,13 +36,13 @@ public class LevelController : MonoBehaviour {
 	
 		if (isHearted){
 			
-			a ++;
+			drops ++;
 			isHearted = false;
-			print (a);
+			print (drops);
 			
-			if (a == 3){
+			if (drops == 3){
 				
-				a = 0;
+				drops = 0;
 				StartCoroutine(heartshow());
 				hearts ++;
 				text.text=""+hearts;

@@ -11,21 +11,21 @@ public class MenuScript : MonoBehaviour {
 	public Sprite VolOn,VolOff;
 	public Button MusicButton;
 	public int VolumeCheck;
-	Image ab;
+	Image musicImage;
 	
 	
 	void Awake () {
 	
 		// GetInt returns 0 for a key that was never saved, so music starts on by default.
 		VolumeCheck = PlayerPrefs.GetInt ("VolumeCheck");
-		ab = MusicButton.GetComponent<Image> ();
+		musicImage = MusicButton.GetComponent<Image> ();
 		
 		print ("music" + VolumeCheck);
 		if (VolumeCheck ==0){
-			ab.sprite = VolOn;
+			musicImage.sprite = VolOn;
 			audio.Play ();
 		}else{
-				ab.sprite = VolOff;
+				musicImage.sprite = VolOff;
 				audio.Stop ();
 			}
 	}
@@ -50,12 +50,12 @@ public class MenuScript : MonoBehaviour {
 		print ("BackGround Music");
 		if (VolumeCheck==0){
 			
-			ab.sprite=VolOff;
+			musicImage.sprite=VolOff;
 			VolumeCheck =1;
 			audio.Stop ();
 			PlayerPrefs.SetInt ("VolumeCheck",VolumeCheck);
 		}else{
-			ab.sprite=VolOn;
+			musicImage.sprite=VolOn;
 			VolumeCheck =0;
 			audio.Play ();
 			PlayerPrefs.SetInt ("VolumeCheck",VolumeCheck);

@@ -9,12 +9,12 @@ using System.Collections;
 
 public class screenCapture : MonoBehaviour {
 
-	int a;
+	int shotNumber;
 	
 	public GameObject work,notwork;
 	// Use this for initialization
 	void  Start () {
-		 a   = PlayerPrefs.GetInt("shotno",0);
+		 shotNumber   = PlayerPrefs.GetInt("shotno",0);
 	}
 	
 	// Update is called once per frame
@@ -26,10 +26,10 @@ public class screenCapture : MonoBehaviour {
 		
 		if (GameControllercomp.ordercompleted || GameControllercomp1.ordercompleted || GameControllercomp2.ordercompleted || GameControllercomp3.ordercompleted || GameControllercomp4.ordercompleted){
 			
-			Application.CaptureScreenshot("Screenshot"+a+".png");
-			a ++;
+			Application.CaptureScreenshot("Screenshot"+shotNumber+".png");
+			shotNumber ++;
 			
-		 PlayerPrefs.SetInt("shotno",a);
+		 PlayerPrefs.SetInt("shotno",shotNumber);
 			StartCoroutine(worked());
 			
 			print ("screenshot taken");
