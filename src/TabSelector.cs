@@ -23,7 +23,7 @@ public class TabSelector : MonoBehaviour {
 	
 	public void Showtab(){
 		shutdown();
-		all[id].gameObject.SetActive(true);
+		all[id].SetActive(true);
 	}
 	void shutdown (){
 		
