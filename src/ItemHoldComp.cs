@@ -10,7 +10,7 @@ public enum CorrectTag
 	object3,
 	object4
 }
-//* For other scenes you have to attack ItemHold and GameController scripts on UI canvas with proper tag assigned .			 
+//* For other scenes you have to attach ItemHold and GameController scripts on UI canvas with proper tag assigned .			 
 
 
 
